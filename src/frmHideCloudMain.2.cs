@@ -5,18 +5,13 @@ using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using System.Drawing;
 using clsCommon;
-using clsJson;
 using FolderProtect.Properties;
 using clsLang;
-using hr.util.json;
 using System.IO;
-using clsDeviceInfo;
 using clsGlobal;
 using clsItls;
 using clsPIPE;
 using clsPipeServer;
-using clsWindowsCommon;
-using clsWindowsService;
 using clsLog;
 
 namespace FolderProtect

@@ -7,25 +7,13 @@ using System.ServiceProcess;
 
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.Themes.TelerikMetro;
 
-using FolderProtect.CPipeServer;
-
-using frmCloudPadLock.refCloudStateMediator;
-using fpj = frmCloudPadLock.FolderProtect;
-using itls = frmCloudPadLock.clsItls;
-using cls = frmCloudPadLock.clsCommon;
-using lang = frmCloudPadLock.clsLang;
-using prd = frmCloudPadLock.clsProduct;
-using global = frmCloudPadLock.clsGlobal;
-using sqlite = frmCloudPadLock.clsSQLite;
-using version = frmCloudPadLock.clsVersion;
-using ans = frmCloudPadLock.clsAnsi;
-using conv = frmCloudPadLock.clsConvert;
-using cloudpad =frmCloudPadLock.clsCloudPadLock;
-using logfile = frmCloudPadLock.clsLog;
-
-using Microsoft.VisualBasic.PowerPacks.Printing;
+using itls = clsItls;
+using cls = clsCommon;
+using lang = clsLang;
+using global = clsGlobal;
+using sqlite = clsSQLite;
+using logfile = clsLog;
 
 namespace FolderProtect
 {
@@ -972,6 +960,16 @@ namespace FolderProtect
             // Apply and Cancel start disabled, with nothing pending to apply or undo.
             this.cmdEDApply.Enabled = false;
             this.cmdEDCancel.Enabled = false;
+
+            // The splash runs on its own thread (ShowSplash): it is closed there once its window
+            // exists.
+            if (global.clsGlobal.g_IsMaster)
+            {
+                while (global.clsGlobal.SplashForm == null || !global.clsGlobal.SplashForm.IsHandleCreated)
+                    System.Threading.Thread.Sleep(10);
+                global.clsGlobal.SplashForm.Invoke(new Action(global.clsGlobal.SplashForm.Close));
+                global.clsGlobal.SplashForm = null;
+            }
 
             this.bFormLoaded = true;
         }

@@ -7,10 +7,7 @@ using Newtonsoft.Json;
 using System.Runtime.InteropServices.ComTypes;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
-using HideCloudProcess;
 using System.Linq;
-using ZensadexCloudProtectMenuBar;
-using CloudHelpersLib;
 
 namespace FolderProtect
 {

@@ -5,7 +5,6 @@ using Telerik.WinControls;
 using Telerik.WinControls.Themes;
 using System.Drawing.Imaging;
 using System.IO.Compression;
-using Ionic.Zip;
 using Newtonsoft.Json.Linq;
 using System.Web;
 using Microsoft.VisualBasic;
@@ -78,11 +77,12 @@ namespace FolderProtect
 
         private enum ApplyPolicyType : uint
         {
+            None = 0,
             MasterMode = 1,
             GuestMode = 2
         }
 
-        private enum Sm_Message : int
+        private enum TOOLBARMESSAGE : int
         {
             WM_USER = 0x0400,
             /// <summary>
@@ -90,14 +90,14 @@ namespace FolderProtect
             /// </summary>
             TB_GETBUTTON = WM_USER + 23,
             TB_BUTTONCOUNT = WM_USER + 24,
-            TB_GETBUTTONINFO = WM_USER + 65,
+            TB_GETBUTTONINFOA = WM_USER + 65,
             TB_HIDEBUTTON = WM_USER + 4,
             TB_ENABLEBUTTON = WM_USER + 1,
             TB_MOVEBUTTON = WM_USER + 82
         }
 
         [Flags]
-        enum ToolbarButtonMask : int
+        enum TBIF : int
         {
             /// <summary>
             /// These select which TBBUTTONINFO fields TB_GETBUTTONINFO fills.
@@ -131,7 +131,7 @@ namespace FolderProtect
         private struct TBBUTTONINFO
         {
             public int cbSize;
-            public int dwMask;
+            public uint dwMask;
             public int idCommand;
             public int iImage;
             public byte fsState;

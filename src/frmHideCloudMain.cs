@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using System.Drawing;
 using Telerik.WinControls.UI;
 using Microsoft.VisualBasic;
-using UnHideCloud;
 using WaitForms;
 
 namespace FolderProtect
@@ -142,7 +141,7 @@ namespace FolderProtect
         /// Entries are separated by '|' and each ends with '*'. Keep that format when adding a
         /// process so every entry stays separate.
         /// </summary>
-        string L_AFP_ExcludeProcess_Cloud = "googledrivesync.exe*|nativeproxy.exe*|GoogleDriveFS.exe*|crashpad_handler.exe*|GoogleCrashHandler.exe*|switchblade_host.exe*|GoogleUpdate*.exe*|Dropbox.exe*|QtWebEngineProcess.exe*|DbxSvc.exe*|DropboxCrashHandler.exe*|DropboxUpdate*.exe*|DropboxUpdateBroker.exe*|DropboxUpdateOnDemand.exe*|DropboxClient_*.exe*|DropboxUninstaller.exe*|BoxSync.exe*|BoxSyncMonitor.exe*|ServerRegistrationManager.exe*|SyncRestarter.exe*|SyncUpdaterService.exe*|Box.exe*|BoxUI.exe*|streem.exe*|InstallerHelper.exe*|Box.Desktop.UpdateService.exe*|SkyDrive.exe*|OneDrive.exe*|OneDriveStandaloneUpdater.exe*|OneDriveUpdaterService.exe*|FileSyncConfig.exe*|FileCoAuth.exe*|OneDriveSetup.exe*|AmazonPhotos.exe*|AWS.CloudWatch.exeAWS.DomainJoin.exe*|AWS.DomainJoin.exe*|amazon-ssm-agent.exe*|ssm-cli.exe*|ssm-document-worker.exe*";
+        string L_AFP_ExcludeProcess_Cloud = "googledrivesync.exe*|nativeproxy.exe*|GoogleDriveFS.exe*|crashpad_handler.exe*|GoogleCrashHandler.exe*|switchblade_host.exe*|GoogleUpdate*.exe*|Dropbox.exe*|QtWebEngineProcess.exe*|DbxSvc.exe*|DropboxCrashHandler.exe*|DropboxUpdate*.exe*|DropboxUpdateBroker.exe*|DropboxUpdateOnDemand.exe*|DropboxClient_*.exe*|DropboxUninstaller.exe*|BoxSync.exe*|BoxSyncMonitor.exe*|ServerRegistrationManager.exe*|SyncRestarter.exe*|SyncUpdaterService.exe*|Box.exe*|BoxUI.exe*|streem.exe*|InstallerHelper.exe*|Box.Desktop.UpdateService.exe*|SkyDrive.exe*|OneDrive.exe*|OneDriveStandaloneUpdater.exe*|OneDriveUpdaterService.exe*|FileSyncConfig.exe*|FileCoAuth.exe*|OneDriveSetup.exe*|AmazonPhotos.exe*|AWS.CloudWatch.exe*|AWS.DomainJoin.exe*|amazon-ssm-agent.exe*|ssm-cli.exe*|ssm-document-worker.exe*";
 
         private RadButtonElement TraybarButton = new RadButtonElement();
 
