@@ -13,7 +13,7 @@ namespace FolderProtect
     /// </summary>
     public class frmLogon : Form
     {
-        comRegistry.main refRegistry = new comRegistry.main();
+        static comRegistry.main refRegistry = new comRegistry.main();
         TextBox txtPassword = new TextBox { PasswordChar = '*', Location = new Point(110, 20), Width = 200 };
 
         public frmLogon(string szTitle)
@@ -47,7 +47,7 @@ namespace FolderProtect
         /// <summary>
         /// Whether the entry is the stored password; with none stored, only the empty entry is.
         /// </summary>
-        public bool IsStoredPassword(string szPassword)
+        public static bool IsStoredPassword(string szPassword)
         {
             object szStored = null;
             refRegistry.MyRegistryGetValue(RegistryHive.CurrentUser, clsGlobal.clsGlobal.g_RegistryKey, frmHideCloudMain.gc_Pass, ref szStored, RegistryValueKind.String);
@@ -55,7 +55,7 @@ namespace FolderProtect
             return szHash == (szStored == null ? "" : szStored.ToString());
         }
 
-        public void SavePassword(string szPassword)
+        public static void SavePassword(string szPassword)
         {
             refRegistry.MyRegistrySetValue(RegistryHive.CurrentUser, clsGlobal.clsGlobal.g_RegistryKey, frmHideCloudMain.gc_Pass, HashPassword(szPassword), RegistryValueKind.String);
         }

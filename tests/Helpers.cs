@@ -126,7 +126,7 @@ namespace HideCloud.Tests
             Answer("frmLogon", f => { Get<TextBox>(f, "txtPassword").Text = password; ((IButtonControl)f.AcceptButton).PerformClick(); });
         }
 
-        public static void SetPassword(string password) { new frmLogon("").SavePassword(password); }
+        public static void SetPassword(string password) { frmLogon.SavePassword(password); }
 
         static readonly string[] Locations = { "googledrive", "googlefs", "dropbox", "onedrive", "box", "amazon", "desktop", "documents", "pictures" };
 
