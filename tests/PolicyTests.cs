@@ -54,7 +54,9 @@ namespace HideCloud.Tests
             Assert.True(Has(rules, Guest, Itls.G_OperationDenyFolderRenameDelete, @"C:\Users\me"));
             Assert.True(Has(rules, Guest, Itls.G_OperationDenyFolderRenameDelete, "D:"));
             Assert.True(Has(rules, Guest, Itls.G_OperationHide, @"C:\Desk\Drive.lnk"));
-            Assert.All(rules, r => Assert.Equal(clsItls.clsItls.g_AFP_ExcludeProcess + "|" + H.Get<string>(form, "L_AFP_ExcludeProcess_Cloud"), r.Processes));
+            // Every rule exempts the program's and the cloud clients' processes, one "name.exe*" each.
+            Assert.All(rules, r => Assert.StartsWith(clsItls.clsItls.g_AFP_ExcludeProcess + "|googledrivesync.exe*|", r.Processes));
+            Assert.All(rules[0].Processes.Split('|'), p => Assert.True(p.EndsWith(".exe*") && p.IndexOf(".exe") == p.Length - 5, p));
 
             // Read-only even if logon: the master group, nothing hidden.
             H.Get<Itls>(form, "refItls").Policies.Clear();
@@ -67,22 +69,26 @@ namespace HideCloud.Tests
         }
 
         [Fact]
-        public void PathLookup_KeepsAFolderThatMoved_AndCreatesNoClientDatabase()
+        public void PeriodicCheck_ReappliesWhenACloudFolderAppearsOrMoves_KeepingTheOldOne()
         {
             H.FreshProfile();
+            H.Sql("update tb_cloudcontrol set lock_googledrive = 1, googledrive_denyaccess = 1, googledrive_readonly = 0");
             frmHideCloudMain form = H.Open(true);
-            string db = clsGlobal.clsGlobal.g_AppData_LocalFolder + "/Google/Drive/user_default/sync_config.db";
-            object[] args = { "", "" };
-            var path = typeof(frmHideCloudMain).GetMethod("Path_GoogleDrive", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-
-            Assert.False((bool)path.Invoke(form, args));
-            Assert.False(File.Exists(db));
+            Assert.Empty(H.Rules(form));
+            Assert.True(H.Get<System.Windows.Forms.Timer>(form, "tmrCheckCloudFolder").Enabled);
+            // Looking for the client's database does not create it.
+            Assert.False(File.Exists(clsGlobal.clsGlobal.g_AppData_LocalFolder + "/Google/Drive/user_default/sync_config.db"));
 
             H.GoogleDriveRoot(@"D:\Old\");
-            Assert.True((bool)path.Invoke(form, args));
+            H.Call(form, "tmrCheckCloudFolder_Tick", null, System.EventArgs.Empty);
+            Assert.True(Has(H.Rules(form), Guest, Itls.G_OperationOpenLock, @"D:\Old\*"));
+            Assert.True(H.Get<bool>(form, "L_bInstallGoogleDrive"));
+
             H.GoogleDriveRoot(@"\\?\E:\New");
-            Assert.True((bool)path.Invoke(form, args));
-            Assert.Equal(new object[] { @"D:\Old|E:\New", @"D:\Old\*|E:\New\*" }, args);
+            H.Call(form, "tmrCheckCloudFolder_Tick", null, System.EventArgs.Empty);
+            var rules = H.Rules(form);
+            Assert.True(Has(rules, Guest, Itls.G_OperationOpenLock, @"D:\Old\*") && Has(rules, Guest, Itls.G_OperationOpenLock, @"E:\New\*"));
+            Assert.True(Has(rules, Guest, Itls.G_OperationHide, @"E:\New"));
             H.Close(form);
         }
 
