@@ -53,8 +53,7 @@ namespace clsCommon
             MessageBoxTransForm.Show(owner);
 
             DialogResult result = MessageBox.Show(MessageBoxTransForm, szMessage, szTitle.Length > 0 ? szTitle : clsLang.clsLang.msg_product_hidecloud, buttons,
-                buttons == MessageBoxButtons.YesNo ? MessageBoxIcon.Question : MessageBoxIcon.Information,
-                iDefaultButton == 1 ? MessageBoxDefaultButton.Button2 : MessageBoxDefaultButton.Button1);
+                buttons == MessageBoxButtons.YesNo ? MessageBoxIcon.Question : MessageBoxIcon.Information);
 
             if (MessageBoxTransForm != null)
             {
