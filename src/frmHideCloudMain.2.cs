@@ -518,6 +518,7 @@ namespace FolderProtect
             tmrCheckRegisterUntilSuccess.Enabled = false;
             tmrVersionUp.Enabled = false;
             tmrCheckCloudFolder.Enabled = false;
+            MyNotify.Visible = false;
 
             refItls.TerminateDriver(G_AFP_Handle);
             // The handle is zeroed after termination so it no longer passes the greater-than-zero

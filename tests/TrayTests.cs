@@ -59,6 +59,7 @@ namespace HideCloud.Tests
             H.FreshProfile();
             H.SetPassword("secret");
             frmHideCloudMain form = H.Open(true);
+            H.Get<Button>(form, "TraybarButton").PerformClick();
 
             H.Logon("secret");
             H.AnswerMessage(DialogResult.No);
@@ -71,6 +72,7 @@ namespace HideCloud.Tests
             Assert.True(form.IsDisposed);
             Assert.Equal(0, form.G_AFP_Handle);
             Assert.Equal(0, form.G_ATE_Handle);
+            Assert.False(H.Get<NotifyIcon>(form, "MyNotify").Visible);
         }
 
         [Fact]
