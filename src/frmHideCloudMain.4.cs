@@ -74,10 +74,9 @@ namespace FolderProtect
 
                     if (L_szTargetPath.Length > 0)
                     {
-                        // The new path is added only if it does not already appear anywhere in the
-                        // accumulated list, compared case-insensitively. A path that is a
-                        // substring of an earlier entry therefore counts as already present.
-                        if (L_PrevPathOfGoogleDrive_MainFolder.IndexOf(L_szTargetPath, StringComparison.InvariantCultureIgnoreCase) < 0)
+                        // The new path is added only if it is not already a whole entry of the
+                        // accumulated list, compared case-insensitively.
+                        if (("|" + L_PrevPathOfGoogleDrive_MainFolder + "|").IndexOf("|" + L_szTargetPath + "|", StringComparison.InvariantCultureIgnoreCase) < 0)
                         {
                             if (L_PrevPathOfGoogleDrive_MainFolder.Length <= 0)
                             {
@@ -258,7 +257,7 @@ namespace FolderProtect
 
                     if (L_szTargetPath.Length > 0)
                     {
-                        if (L_PrevPathOfDropBox_MainFolder.IndexOf(L_szTargetPath, StringComparison.InvariantCultureIgnoreCase) < 0)
+                        if (("|" + L_PrevPathOfDropBox_MainFolder + "|").IndexOf("|" + L_szTargetPath + "|", StringComparison.InvariantCultureIgnoreCase) < 0)
                         {
                             if (L_PrevPathOfDropBox_MainFolder.Length <= 0)
                             {
@@ -353,7 +352,7 @@ namespace FolderProtect
 
                 if (L_szTargetPath.Length > 0)
                 {
-                    if (L_PrevPathOfOneDrive_MainFolder.IndexOf(L_szTargetPath, StringComparison.InvariantCultureIgnoreCase) < 0)
+                    if (("|" + L_PrevPathOfOneDrive_MainFolder + "|").IndexOf("|" + L_szTargetPath + "|", StringComparison.InvariantCultureIgnoreCase) < 0)
                     {
                         if (L_PrevPathOfOneDrive_MainFolder.Length <= 0)
                         {
@@ -451,7 +450,7 @@ namespace FolderProtect
 
                 if (L_szTargetPath.Length > 0)
                 {
-                    if (L_PrevPathOfBoxSync_MainFolder.IndexOf(L_szTargetPath, StringComparison.InvariantCultureIgnoreCase) < 0)
+                    if (("|" + L_PrevPathOfBoxSync_MainFolder + "|").IndexOf("|" + L_szTargetPath + "|", StringComparison.InvariantCultureIgnoreCase) < 0)
                     {
                         if (L_PrevPathOfBoxSync_MainFolder.Length <= 0)
                         {
@@ -586,7 +585,7 @@ namespace FolderProtect
 
                         if (L_szTargetPath.Length > 0)
                         {
-                            if (L_PrevPathOfAmazon_MainFolder.IndexOf(L_szTargetPath, StringComparison.InvariantCultureIgnoreCase) < 0)
+                            if (("|" + L_PrevPathOfAmazon_MainFolder + "|").IndexOf("|" + L_szTargetPath + "|", StringComparison.InvariantCultureIgnoreCase) < 0)
                             {
                                 if (L_PrevPathOfAmazon_MainFolder.Length <= 0)
                                 {

@@ -145,9 +145,12 @@ namespace FolderProtect
 
 									Int32 processId = 0;
 									temp = (uint)GetWindowThreadProcessId(traynotify2.hWnd, out processId);
-									// GetProcessById throws if that process has exited since the
-									// icon was registered, and nothing here catches it.
-									string processname = Process.GetProcessById(processId).ProcessName;
+									// A stale icon, whose process has exited since it was registered, has no
+									// process name and matches no cloud client below.
+									string processname = "";
+									try { processname = Process.GetProcessById(processId).ProcessName; }
+									catch (ArgumentException) { }
+									catch (InvalidOperationException) { }
 
 									bool isHide = false;
 									// Process names are compared case-insensitively. OneDrive and
@@ -262,12 +265,12 @@ namespace FolderProtect
 				if (stInfo.bSetHide)
 				{
 					// TB_MOVEBUTTON takes the old and new index. maxVis is the button count, so
-					// the target is past the last index.
-					if (isNotifyIconOverflowWindow && stInfo.idxButton != maxVis)
+					// the last index is maxVis - 1.
+					if (isNotifyIconOverflowWindow && stInfo.idxButton != maxVis - 1)
 					{
-						refLog.WriteLogFile(string.Format("move trayIcon of Cloud={0} SetHide={1} idCommand={2} From={3} to={4}", stInfo.szCloud, stInfo.bSetHide, stInfo.idCommand, stInfo.idxButton, maxVis)
+						refLog.WriteLogFile(string.Format("move trayIcon of Cloud={0} SetHide={1} idCommand={2} From={3} to={4}", stInfo.szCloud, stInfo.bSetHide, stInfo.idCommand, stInfo.idxButton, maxVis - 1)
 							, clsLog.main.LogType.Information);
-						SendMessage(wndTray, (uint)TOOLBARMESSAGE.TB_MOVEBUTTON, stInfo.idxButton, maxVis);
+						SendMessage(wndTray, (uint)TOOLBARMESSAGE.TB_MOVEBUTTON, stInfo.idxButton, maxVis - 1);
 					}
 				}
 
