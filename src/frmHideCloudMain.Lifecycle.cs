@@ -60,7 +60,7 @@ namespace FolderProtect
             // lines up with the system buttons.
             TraybarButton.Size = new Size(220, base.FormElement.TitleBar.MinimizeButton.Size.Height);
             TraybarButton.Click += new System.EventHandler(this.TraybarButton_Click);
-            ((Telerik.WinControls.UI.RadTitleBarElement)(base.FormElement.TitleBar)).SystemButtons.Children.Insert(0, TraybarButton);
+            base.FormElement.TitleBar.SystemButtons.Children.Insert(0, TraybarButton);
             int CurY = base.FormElement.TitleBar.Size.Height;
             int T = base.FormElement.BorderThickness.Top;
             // Y is the title bar height minus the button height minus twice the top border. For
@@ -127,7 +127,7 @@ namespace FolderProtect
             //
             mainPage.ViewElement.ItemDragMode = PageViewItemDragMode.None;
 
-            foreach (RadPageViewItem Item in ((RadPageViewStripElement)(mainPage.ViewElement as RadPageViewStripElement)).Items)
+            foreach (RadPageViewItem Item in (mainPage.ViewElement as RadPageViewStripElement).Items)
             {
                 // Min and max are equal, so every tab is exactly 250 by 50 whatever its text
                 // length.
@@ -170,7 +170,7 @@ namespace FolderProtect
             // This adds one item per letter from Keys.A to Keys.Z, using the enum's underlying
             // value. Item index 0 is 'A', and RestoreWindow adds that same base back when
             // registering the hotkey.
-            for ( int i = System.Windows.Forms.Keys.A.GetHashCode() ; i <= System.Windows.Forms.Keys.Z.GetHashCode() ; i++)
+            for ( int i = (int)System.Windows.Forms.Keys.A ; i <= (int)System.Windows.Forms.Keys.Z ; i++)
             {
                 cboHotKey.Items.Add( ((char)i).ToString() );
             }
@@ -481,7 +481,7 @@ namespace FolderProtect
             // cboHotKey was filled. For example, index 2 gives 65 + 2 = 67, which is 'C'. The
             // combo must therefore keep its A to Z order, or stored indexes will select different
             // keys.
-            refCommon.SetHotkey(this, Handle, 0, mainOption.bHotKey, mainOption.bHotKey_Ctrl, mainOption.bHotKey_Alt, mainOption.bHotKey_Shift, mainOption.HotKey_Index + System.Windows.Forms.Keys.A.GetHashCode());
+            refCommon.SetHotkey(this, Handle, 0, mainOption.bHotKey, mainOption.bHotKey_Ctrl, mainOption.bHotKey_Alt, mainOption.bHotKey_Shift, mainOption.HotKey_Index + (int)System.Windows.Forms.Keys.A);
             MyNotify.Visible = false;
         }
 
@@ -494,9 +494,7 @@ namespace FolderProtect
 
         private bool BeforeQuit()
         {
-            string szMsg = "";
-
-            szMsg = clsLang.clsLang.msg_status_close;
+            string szMsg = clsLang.clsLang.msg_status_close;
 
             string szTitle = "";
             // Only an explicit Yes lets the quit go ahead. No, or closing the box any other way,
