@@ -993,8 +993,8 @@ namespace FolderProtect
 
         private void tmrCheckCloudFolder_Tick(object sender, EventArgs e)
         {
-            string szInterval_Parents = "";
-            string szInterval_Self = "";
+            string szMainFolder = "";
+            string szTargetFolder = "";
 
             // This is cleared so that this tick's value comes only from the Path_ calls below.
             // Only a lock that is on, with deny or read-only chosen, adds to it. Desktop,
@@ -1006,11 +1006,10 @@ namespace FolderProtect
                 if( this.cloudControl.GoogleDriveDenyAccess
                     || this.cloudControl.GoogleDriveReadOnly  )
                 {
-                    // The two interval strings are shared by reference across every Path_ call in
-                    // this tick. The order of these calls therefore shapes what accumulates in
-                    // them.
+                    // Each Path_ call overwrites the two folder strings; what this tick keeps is
+                    // the target list that each call adds to L_szCurrentPolicy.
                     Path_GoogleDrive(
-                        ref szInterval_Parents, ref szInterval_Self);
+                        ref szMainFolder, ref szTargetFolder);
                 }
             }
 
@@ -1020,7 +1019,7 @@ namespace FolderProtect
                     || this.cloudControl.GoogleFSReadOnly )
                 {
                     Path_GoogleFS(
-                        ref szInterval_Parents, ref szInterval_Self);
+                        ref szMainFolder, ref szTargetFolder);
                 }
             }
 
@@ -1030,7 +1029,7 @@ namespace FolderProtect
                     || this.cloudControl.DropBoxReadOnly )
                 {
                     Path_DropBox(
-                        ref szInterval_Parents, ref szInterval_Self);
+                        ref szMainFolder, ref szTargetFolder);
                 }
             }
 
@@ -1040,7 +1039,7 @@ namespace FolderProtect
                     || this.cloudControl.OneDriveReadOnly )
                 {
                     Path_OneDrive(
-                        ref szInterval_Parents, ref szInterval_Self);
+                        ref szMainFolder, ref szTargetFolder);
                 }
             }
 
@@ -1050,12 +1049,12 @@ namespace FolderProtect
                     || this.cloudControl.BoxReadOnly )
                 {
                     Path_BoxSync(
-                        ref szInterval_Parents, ref szInterval_Self);
+                        ref szMainFolder, ref szTargetFolder);
 
                     // Both Box locations feed the same pair of strings, so one Box setting covers
                     // two folders.
                     Path_BoxDrive(
-                        ref szInterval_Parents, ref szInterval_Self);
+                        ref szMainFolder, ref szTargetFolder);
                 }
             }
 
@@ -1065,7 +1064,7 @@ namespace FolderProtect
                     || this.cloudControl.AmazonReadOnly )
                 {
                     Path_Amazon(
-                        ref szInterval_Parents, ref szInterval_Self);
+                        ref szMainFolder, ref szTargetFolder);
                 }
             }
             
@@ -1073,7 +1072,7 @@ namespace FolderProtect
             // if diffrent, re-apply cloud locking policy
             if (this.L_szCurrentPolicy != this.L_szAppliedPolicy)
             {
-                this.refLog.WriteLogFile(string.Format("Cloud Policy is changed. so appliy policy again"), logfile.main.LogType.Warning);
+                this.refLog.WriteLogFile("Cloud Policy is changed. so appliy policy again", logfile.main.LogType.Warning);
                 this.refLog.WriteLogFile(string.Format("Current applied Policy [{0}]", this.L_szAppliedPolicy), logfile.main.LogType.Warning);
                 this.refLog.WriteLogFile(string.Format("Changed [{0}]", this.L_szCurrentPolicy), logfile.main.LogType.Warning);
 
