@@ -174,11 +174,11 @@ namespace FolderProtect
             string L_szTargetPath = "";
             string L_szTargetPathP = "";
 
-            string L_szRegistryPath = clsGlobal.clsGlobal.g_AppData_LocalFolder + "\\DropBox\\Info.json";
+            string L_szInfoJsonPath = clsGlobal.clsGlobal.g_AppData_LocalFolder + "\\DropBox\\Info.json";
 
-            if (System.IO.File.Exists(L_szRegistryPath) == true)
+            if (System.IO.File.Exists(L_szInfoJsonPath) == true)
             {
-                string L_szJson = System.IO.File.ReadAllText(L_szRegistryPath, Encoding.Default);
+                string L_szJson = System.IO.File.ReadAllText(L_szInfoJsonPath, Encoding.Default);
 
                 string L_szPath_JSON = "";
                 string L_szPath_JSON_2 = "";
@@ -198,7 +198,7 @@ namespace FolderProtect
                     refLog.WriteLogFile(L_Msg, clsLog.main.LogType.Error);
 
                     // Skips to the shared tail so folders already accumulated are still returned.
-                    goto L0;
+                    goto ReturnFolders;
                 }
 
                 try
@@ -221,7 +221,7 @@ namespace FolderProtect
                     String L_Msg = String.Format("Exception on Get Json from DropBox {0}", p_Ex.Message);
                     refLog.WriteLogFile(L_Msg, clsLog.main.LogType.Error);
 
-                    goto L0;
+                    goto ReturnFolders;
                 }
 
                 if (L_szPath_JSON.Length > 0 || L_szPath_JSON_2.Length > 0)
@@ -287,7 +287,7 @@ namespace FolderProtect
                 }
             }
 
-            L0:
+            ReturnFolders:
 
             if (L_PrevPathOfDropBox_MainFolder.Length == 0 && L_PrevPathOfDropBox_TargetFolder.Length == 0)
             {
@@ -315,40 +315,38 @@ namespace FolderProtect
             string L_szTargetPath = "";
             string L_szTargetPathP = "";
 
-            string p_Path = "";
+            string L_szPath = "";
             try
             {
                 clsGetKnownFolder.KnownFolders k = new clsGetKnownFolder.KnownFolders();
 
                 // The known-folder path is lower-cased, so stored entries can differ in case from
                 // the registry path. The case-insensitive checks below treat them as the same.
-                p_Path = k.GetPath(clsGetKnownFolder.KnownFolder.OneDrive).ToLower();
+                L_szPath = k.GetPath(clsGetKnownFolder.KnownFolder.OneDrive).ToLower();
 
                 // A known-folder hit skips the registry read entirely.
-                if (p_Path.Length > 0) goto L0;
+                if (L_szPath.Length > 0) goto PathFound;
             }
             catch (Exception) { }
 
-            object szPath_obj = null;
-
-            szPath_obj = new StringBuilder(1024);
+            object szPath_obj = new StringBuilder(1024);
 
             refRegistry.MyRegistryGetValue(RegistryHive.CurrentUser, "Environment", "OneDriveConsumer", ref szPath_obj, RegistryValueKind.String);
             if (szPath_obj != null)
             {
                 if (szPath_obj.ToString().Length > 0)
-                    p_Path = szPath_obj.ToString();
+                    L_szPath = szPath_obj.ToString();
             }
 
-        L0:
+        PathFound:
 
-            if (p_Path.Length > 0)
+            if (L_szPath.Length > 0)
             {
-                if (p_Path.Substring(p_Path.Length - 1, 1) == "\\")
-                    p_Path = p_Path.Substring(0, p_Path.Length - 1);
+                if (L_szPath.Substring(L_szPath.Length - 1, 1) == "\\")
+                    L_szPath = L_szPath.Substring(0, L_szPath.Length - 1);
 
-                L_szTargetPath = p_Path;
-                L_szTargetPathP = p_Path + "\\*";
+                L_szTargetPath = L_szPath;
+                L_szTargetPathP = L_szPath + "\\*";
 
                 if (L_szTargetPath.Length > 0)
                 {
@@ -568,7 +566,7 @@ namespace FolderProtect
                         refLog.WriteLogFile(L_Msg, clsLog.main.LogType.Error);
 
                         // Jumps to the shared tail so earlier accumulated folders still count.
-                        goto L0;
+                        goto ReturnFolders;
                     }
                     
 
@@ -615,7 +613,7 @@ namespace FolderProtect
                     }
                 }
             }
-            L0:
+            ReturnFolders:
 
             if (L_PrevPathOfAmazon_MainFolder.Length == 0 && L_PrevPathOfAmazon_TargetFolder.Length == 0)
             {
@@ -938,8 +936,8 @@ namespace FolderProtect
                 refLog.WriteLogFile(String.Format("Error. Add Policy {0} on Folder Locking (4)", szTargetFolder), clsLog.main.LogType.Error);
             }
 
-            // This is empty for Google File Stream, Box Drive's caller-free paths aside, and
-            // desktop, documents and pictures. For those, only the target rule above is added.
+            // This is empty for Google File Stream and for desktop, documents and pictures. For
+            // those, only the target rule above is added.
             if (szMainFolder.Length > 0)
             {
                 // Hiding the root folder itself applies only in deny mode. In read-only mode the
