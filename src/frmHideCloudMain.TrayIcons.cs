@@ -13,7 +13,7 @@ namespace FolderProtect
 {
 	public partial class frmHideCloudMain : Telerik.WinControls.UI.RadForm, IMyHideCloudCloseInterface
 	{
-		#region "Designer"
+		#region Tray icons of the cloud clients
 		/// <summary>
 		/// Scans the tray toolbar in the given window, queues every cloud-client icon whose hidden
 		/// state differs from the lock settings, then hides or shows each one. Hidden icons are
@@ -34,7 +34,7 @@ namespace FolderProtect
 			// The toolbar belongs to another process. Every pointer passed with a toolbar message
 			// must point into that process's memory, so the buffers below are allocated there and
 			// copied with Read/WriteProcessMemory.
-			uint temp = (uint)GetWindowThreadProcessId(wndTray, out dwProcId);
+			GetWindowThreadProcessId(wndTray, out dwProcId);
 
 			// Open the target process for memory access.
 			IntPtr hProc = OpenProcess(ProcessAccess.VMOperation | ProcessAccess.VMRead | ProcessAccess.VMWrite, false, dwProcId);
@@ -144,7 +144,7 @@ namespace FolderProtect
 
 
 									Int32 processId = 0;
-									temp = (uint)GetWindowThreadProcessId(traynotify2.hWnd, out processId);
+									GetWindowThreadProcessId(traynotify2.hWnd, out processId);
 									// A stale icon, whose process has exited since it was registered, has no
 									// process name and matches no cloud client below.
 									string processname = "";
@@ -292,16 +292,16 @@ namespace FolderProtect
 		}
 
 		/// <summary>
-		/// Packs p into the low 16 bits and p_2 into the high 16 bits. For example, MAKELPARAM(1,
-		/// 0) = 1 and MAKELPARAM(5, 2) = 0x20005 = 131077.
+		/// Packs wLow into the low 16 bits and wHigh into the high 16 bits. For example,
+		/// MAKELPARAM(1, 0) = 1 and MAKELPARAM(5, 2) = 0x20005 = 131077.
 		/// </summary>
-		int MAKELPARAM(int p, int p_2)
+		int MAKELPARAM(int wLow, int wHigh)
 		{
-			return ((p_2 << 16) | (p & 0xFFFF));
+			return ((wHigh << 16) | (wLow & 0xFFFF));
 		}
 		#endregion
 
-		#region ConfCBFS
+		#region Dispose
 		/// <summary>
 		/// Designer components are disposed only on explicit disposal, not from the finalizer.
 		/// </summary>
